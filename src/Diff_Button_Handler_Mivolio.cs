@@ -130,8 +130,8 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 			}
 			else if (Diff_HUD_Manager.adsCount == 1)
 			{
-				(((GetComponent(typeof(Diff_Hint))) as Diff_Hint))
-					.PrepareToShowHint();
+				(((GetComponent(typeof(Diff_HintController))) as Diff_HintController))
+					.ShowHint();
 				// Needs a scene object named AdMobObject carrying admob_script; if it is absent,
 				// Find returns null and this line throws.
 				GameObject.Find("AdMobObject")

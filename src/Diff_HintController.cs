@@ -22,15 +22,20 @@ public class Diff_HintController : MonoBehaviour {
     }
     
 	/// <summary>
-	/// Counts one difference as found and always shows the first right sprite. The guard keeps the
-	/// count from going below zero.
+	/// Counts one difference as found and shows both sprites of the first pair whose right sprite
+	/// is still hidden. The guard keeps the count from going below zero.
 	/// </summary>
 	public void ShowHint()
 	{
 		if (Diff_HUD_Manager.diffRemaining > 0) 
 		{
 			Diff_HUD_Manager.diffRemaining--;
-			if (!diff1RighSpriteRenderer.enabled) diff1RighSpriteRenderer.enabled = true;
+			if (!diff1RighSpriteRenderer.enabled) { diff1RighSpriteRenderer.enabled = true; diff1LeftSpriteRenderer.enabled = true; }
+			else if (!diff2RighSpriteRenderer.enabled) { diff2RighSpriteRenderer.enabled = true; diff2LeftSpriteRenderer.enabled = true; }
+			else if (!diff3RighSpriteRenderer.enabled) { diff3RighSpriteRenderer.enabled = true; diff3LeftSpriteRenderer.enabled = true; }
+			else if (!diff4RighSpriteRenderer.enabled) { diff4RighSpriteRenderer.enabled = true; diff4LeftSpriteRenderer.enabled = true; }
+			else if (!diff5RighSpriteRenderer.enabled) { diff5RighSpriteRenderer.enabled = true; diff5LeftSpriteRenderer.enabled = true; }
+			else if (!diff6RighSpriteRenderer.enabled) { diff6RighSpriteRenderer.enabled = true; diff6LeftSpriteRenderer.enabled = true; }
 		}
 	}
     
