@@ -99,7 +99,7 @@ public static class Scenes
 		manager.objectsToFind = new ListElement[hiddenObjects.Length];
 		for (int i = 0; i < hiddenObjects.Length; i++)
 		{
-			Make(hiddenObjects[i], null, 100 * i, -60 * i).AddComponent<HOG_Object_Controller>();
+			Make(hiddenObjects[i], null, 100 * (i + 1), -60 * (i + 1)).AddComponent<HOG_Object_Controller>();
 			manager.objectsToFind[i] = new ListElement { objectId = hiddenObjects[i], hudObject = Make(hiddenObjects[i] + "_Label", sideBar), description = hiddenObjects[i] };
 		}
 		HUDManager hud = Make("HUD").AddComponent<HUDManager>();
