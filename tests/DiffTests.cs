@@ -26,9 +26,13 @@ public class DiffTests : SceneTest
 		Assert.Equal(1, PlayerPrefs.GetInt("50"));
 		Run("wait 1");
 		Assert.Equal(1, Printed("AdMob: showing interstitial"));
-		Run("load 50", "wait 600");
+		// Found with under 100 s left: one star, and the next level stays locked.
+		Run("load 50", "wait 505");
+		Win();
+		Assert.Equal(0, PlayerPrefs.GetInt("51"));
+		Run("load 51", "wait 600");
 		Assert.True(Shown("GameOverFX"));
-		Assert.Equal(2, Printed("AdMob: showing interstitial"));
+		Assert.Equal(3, Printed("AdMob: showing interstitial"));
 	}
 
 	[Fact]
