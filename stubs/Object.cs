@@ -60,7 +60,6 @@ namespace UnityEngine
 		public bool active
 		{
 			get { return selfActive; }
-			set { selfActive = value; }
 		}
 
 		public void SetActive(bool value)
