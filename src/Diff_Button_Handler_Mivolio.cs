@@ -22,10 +22,6 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 	
 	public virtual void Start()
 	{
-		// Every button resets the shared dialog state and hint count when it starts, so adding a
-		// button to a scene mid-play clears any open dialog state.
-		Diff_HUD_Manager.dialogDisplayStatus = 0;
-		Diff_HUD_Manager.adsCount = 0;
 		this.thisTransform = this.transform;
 		this.curentlyAnimating = false;
 	}

@@ -53,6 +53,9 @@ public class Diff_HUD_Manager : MonoBehaviour
     void Start()
     {
 		diffRemaining = 6;
+		// The shared dialog state and hint count are cleared once, as the scene starts.
+		dialogDisplayStatus = 0;
+		adsCount = 0;
 
 		// Replaces the Inspector value with 600 seconds. If Time.time is 2.5, endTime becomes 602.
 		allottedTime = 600;
@@ -68,8 +71,8 @@ public class Diff_HUD_Manager : MonoBehaviour
 		
 		starsObtainedCount = 1;
 		// Records 1 star for this level before play starts, so opening the level saves at least 1
-		// star.
-		PlayerPrefs.SetInt(Application.loadedLevel.ToString(), starsObtainedCount);
+		// star; a better saved result stays.
+		PlayerPrefs.SetInt(Application.loadedLevel.ToString(), Mathf.Max(starsObtainedCount, PlayerPrefs.GetInt(Application.loadedLevel.ToString())));
 		PlayerPrefs.SetInt("InitialItemNumber_diff", Application.loadedLevel);
 		PlayerPrefs.Save();
 		
@@ -150,12 +153,12 @@ public class Diff_HUD_Manager : MonoBehaviour
 					nSecondsWhenGameWasWon = (int)Time.timeSinceLevelLoad;
 				}
 	
-				PlayerPrefs.SetInt(Application.loadedLevel.ToString(), starsObtainedCount);
+				PlayerPrefs.SetInt(Application.loadedLevel.ToString(), Mathf.Max(starsObtainedCount, PlayerPrefs.GetInt(Application.loadedLevel.ToString())));
 				// Unlocks the next level only with 2 or more stars, which means winning with at
-				// least 100 seconds left.
+				// least 100 seconds left; stars it already has stay.
 				if (starsObtainedCount > 1)
 				{
-					PlayerPrefs.SetInt((Application.loadedLevel + 1).ToString(), 1);
+					PlayerPrefs.SetInt((Application.loadedLevel + 1).ToString(), Mathf.Max(1, PlayerPrefs.GetInt((Application.loadedLevel + 1).ToString())));
 			        PlayerPrefs.SetInt("InitialItemNumber_diff", Application.loadedLevel + 1);
 				}
 				PlayerPrefs.Save();
@@ -198,17 +201,16 @@ public class Diff_HUD_Manager : MonoBehaviour
 				sideBar.Find("Objects_To_Find_Value").GetComponent<TextMesh>().text = (6 - diffRemaining).ToString() + "/" + "6";
 				
 				// Star 5 goes below 270 seconds, star 4 below 230, star 3 below 200 and star 2
-				// below 100. The else-if branches take effect in turn as time passes through each
-				// range.
+				// below 100.
 				if (totalTimeRemaining < 100)
 				{
 					star2GameObject.SetActive(false);
 				}
-				else if (totalTimeRemaining < 200)
+				if (totalTimeRemaining < 200)
 				{
 					star3GameObject.SetActive(false);
 				}
-				else if (totalTimeRemaining < 230)
+				if (totalTimeRemaining < 230)
 				{
 					star4GameObject.SetActive(false);
 				}
@@ -217,7 +219,7 @@ public class Diff_HUD_Manager : MonoBehaviour
 					star5GameObject.SetActive(false);
 				}
 				
-				if (totalTimeRemaining == 0)
+				if (totalTimeRemaining <= 0)
 				{
 					bGameLost = true;
 				}

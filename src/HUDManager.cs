@@ -187,8 +187,8 @@ public class HUDManager : MonoBehaviour
 				// The next level is unlocked only with at least two stars.
 				if(starsObtainedCount > 1)
 				{
-					/* Unlock the next level */
-					PlayerPrefs.SetInt((Application.loadedLevel + 1).ToString(), 1);
+					/* Unlock the next level, keeping the stars it already has */
+					PlayerPrefs.SetInt((Application.loadedLevel + 1).ToString(), Mathf.Max(1, PlayerPrefs.GetInt((Application.loadedLevel + 1).ToString())));
 					PlayerPrefs.SetInt("InitialItemNumber", Application.loadedLevel + 1);
 				}
 				

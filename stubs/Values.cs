@@ -88,6 +88,11 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public static int Max(int a, int b)
+		{
+			return Math.Max(a, b);
+		}
+
 		// Unity rounds halves to the even number.
 		public static float Round(float f)
 		{

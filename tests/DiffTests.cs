@@ -33,6 +33,15 @@ public class DiffTests : SceneTest
 		Run("load 51", "wait 600");
 		Assert.True(Shown("GameOverFX"));
 		Assert.Equal(3, Printed("AdMob: showing interstitial"));
+		// Replaying a level with fewer stars keeps its best result and the next level's stars.
+		Run("load 52");
+		Win();
+		Run("load 53");
+		Win();
+		Run("load 52", "wait 340");
+		Win();
+		Assert.Equal(5, PlayerPrefs.GetInt("52"));
+		Assert.Equal(5, PlayerPrefs.GetInt("53"));
 	}
 
 	[Fact]
@@ -57,8 +66,14 @@ public class DiffTests : SceneTest
 		Assert.True(Shown("AdsMenu"));
 		Run("click Options_Button");
 		Assert.False(Shown("OptionsMenu"));
-		Run("load 49", "click Options_Button");
+		Run("load 49");
+		// A button inside the menu starts as the menu opens; the hint button behind stays blocked.
+		GameObject menuButton = new GameObject("Menu_Button");
+		menuButton.transform.parent = Find("OptionsMenu").transform;
+		menuButton.AddComponent<Diff_Button_Handler_Mivolio>();
+		Run("click Options_Button", "click Hint_Button");
 		Assert.True(Shown("OptionsMenu"));
+		Assert.Equal(6, Diff_HUD_Manager.diffRemaining);
 	}
 
 	[Fact]

@@ -20,6 +20,11 @@ public class HogTests : SceneTest
 		Assert.Equal(1, Printed("AdMob: showing interstitial"));
 		Run("wait 9");
 		Assert.Equal(6, Application.loadedLevel);
+		// Winning a level again keeps the stars the next level already has.
+		Win();
+		Run("load 5");
+		Win();
+		Assert.Equal(5, PlayerPrefs.GetInt("6"));
 
 		// Found with under 100 s left: one star, and the next level stays locked.
 		Run("load 22", "wait 301");
