@@ -18,7 +18,7 @@ public class DIFFAspectratios : MonoBehaviour
 	{
 		// Requires a Camera on the same object; without one the aspect read below throws and no
 		// layout is applied.
-		this.cameraObject = (Camera)this.GetComponent(typeof(Camera));
+		this.cameraObject = this.GetComponent<Camera>();
 		this.aspect_ratio = this.cameraObject.aspect;
 		// Zero scale hides the bar by default; only the wide and 1.39–1.5 branches restore a
 		// visible size, so any other ratio leaves it collapsed.
@@ -28,32 +28,32 @@ public class DIFFAspectratios : MonoBehaviour
 			{
 				var RNvar0 = topBar2Object.position;
 				RNvar0.x = 0;
-				this.topBar2Object.position = (Vector3)RNvar0;
+				this.topBar2Object.position = RNvar0;
 			}
 			{
 				var RNvar0 = topBar2Object.position;
 				RNvar0.y = 0;
-				this.topBar2Object.position = (Vector3)RNvar0;
+				this.topBar2Object.position = RNvar0;
 			}
 			{
 				var RNvar0 = topBar2Object.position;
 				RNvar0.z = 0;
-				this.topBar2Object.position = (Vector3)RNvar0;
+				this.topBar2Object.position = RNvar0;
 			}
 			{
 				var RNvar0 = topBar2Object.localScale;
 				RNvar0.x = 0;
-				this.topBar2Object.localScale = (Vector3)RNvar0;
+				this.topBar2Object.localScale = RNvar0;
 			}
 			{
 				var RNvar0 = topBar2Object.localScale;
 				RNvar0.y = 0;
-				this.topBar2Object.localScale = (Vector3)RNvar0;
+				this.topBar2Object.localScale = RNvar0;
 			}
 			{
 				var RNvar0 = topBar2Object.localScale;
 				RNvar0.z = 0;
-				this.topBar2Object.localScale = (Vector3)RNvar0;
+				this.topBar2Object.localScale = RNvar0;
 			}
 		}
 		// Collapsed like topBar2Object, with z at -20; a ratio with no matching branch keeps it
@@ -64,32 +64,32 @@ public class DIFFAspectratios : MonoBehaviour
 			{
 				var RNvar2 = bottomBarObject.position;
 				RNvar2.x = 0;
-				this.bottomBarObject.position = (Vector3)RNvar2;
+				this.bottomBarObject.position = RNvar2;
 			}
 			{
 				var RNvar2 = bottomBarObject.position;
 				RNvar2.y = 0;
-				this.bottomBarObject.position = (Vector3)RNvar2;
+				this.bottomBarObject.position = RNvar2;
 			}
 			{
 				var RNvar2 = bottomBarObject.position;
 				RNvar2.z = -20;
-				this.bottomBarObject.position = (Vector3)RNvar2;
+				this.bottomBarObject.position = RNvar2;
 			}
 			{
 				var RNvar2 = bottomBarObject.localScale;
 				RNvar2.x = 0;
-				this.bottomBarObject.localScale = (Vector3)RNvar2;
+				this.bottomBarObject.localScale = RNvar2;
 			}
 			{
 				var RNvar2 = bottomBarObject.localScale;
 				RNvar2.y = 0;
-				this.bottomBarObject.localScale = (Vector3)RNvar2;
+				this.bottomBarObject.localScale = RNvar2;
 			}
 			{
 				var RNvar2 = bottomBarObject.localScale;
 				RNvar2.z = 0;
-				this.bottomBarObject.localScale = (Vector3)RNvar2;
+				this.bottomBarObject.localScale = RNvar2;
 			}
 		}
 		// Runs first and is not exclusive: the ratio is rounded to two decimals, so 1.995 rounds
@@ -104,32 +104,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar4 = topBarObject.position;
 					RNvar4.x = 945f;
-					this.topBarObject.position = (Vector3)RNvar4;
+					this.topBarObject.position = RNvar4;
 				}
 				{
 					var RNvar4 = topBarObject.position;
 					RNvar4.y = -222f;
-					this.topBarObject.position = (Vector3)RNvar4;
+					this.topBarObject.position = RNvar4;
 				}
 				{
 					var RNvar4 = topBarObject.position;
 					RNvar4.z = -20f;
-					this.topBarObject.position = (Vector3)RNvar4;
+					this.topBarObject.position = RNvar4;
 				}
 				{
 					var RNvar4 = topBarObject.localScale;
 					RNvar4.x = 158f;
-					this.topBarObject.localScale = (Vector3)RNvar4;
+					this.topBarObject.localScale = RNvar4;
 				}
 				{
 					var RNvar4 = topBarObject.localScale;
 					RNvar4.y = 63.2f;
-					this.topBarObject.localScale = (Vector3)RNvar4;
+					this.topBarObject.localScale = RNvar4;
 				}
 				{
 					var RNvar4 = topBarObject.localScale;
 					RNvar4.z = 1f;
-					this.topBarObject.localScale = (Vector3)RNvar4;
+					this.topBarObject.localScale = RNvar4;
 				}
 			}
 			if (mainSceneObject)
@@ -138,32 +138,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar6 = mainSceneObject.position;
 					RNvar6.x = 11f;
-					this.mainSceneObject.position = (Vector3)RNvar6;
+					this.mainSceneObject.position = RNvar6;
 				}
 				{
 					var RNvar6 = mainSceneObject.position;
 					RNvar6.y = -49f;
-					this.mainSceneObject.position = (Vector3)RNvar6;
+					this.mainSceneObject.position = RNvar6;
 				}
 				{
 					var RNvar6 = mainSceneObject.position;
 					RNvar6.z = 200f;
-					this.mainSceneObject.position = (Vector3)RNvar6;
+					this.mainSceneObject.position = RNvar6;
 				}
 				{
 					var RNvar6 = mainSceneObject.localScale;
 					RNvar6.x = 1.108f;
-					this.mainSceneObject.localScale = (Vector3)RNvar6;
+					this.mainSceneObject.localScale = RNvar6;
 				}
 				{
 					var RNvar6 = mainSceneObject.localScale;
 					RNvar6.y = 1.001f;
-					this.mainSceneObject.localScale = (Vector3)RNvar6;
+					this.mainSceneObject.localScale = RNvar6;
 				}
 				{
 					var RNvar6 = mainSceneObject.localScale;
 					RNvar6.z = 1f;
-					this.mainSceneObject.localScale = (Vector3)RNvar6;
+					this.mainSceneObject.localScale = RNvar6;
 				}
 			}
 			if (topBar2Object)
@@ -172,32 +172,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar8 = topBar2Object.position;
 					RNvar8.x = 1657f;
-					this.topBar2Object.position = (Vector3)RNvar8;
+					this.topBar2Object.position = RNvar8;
 				}
 				{
 					var RNvar8 = topBar2Object.position;
 					RNvar8.y = -549f;
-					this.topBar2Object.position = (Vector3)RNvar8;
+					this.topBar2Object.position = RNvar8;
 				}
 				{
 					var RNvar8 = topBar2Object.position;
 					RNvar8.z = -400f;
-					this.topBar2Object.position = (Vector3)RNvar8;
+					this.topBar2Object.position = RNvar8;
 				}
 				{
 					var RNvar8 = topBar2Object.localScale;
 					RNvar8.x = 15f;
-					this.topBar2Object.localScale = (Vector3)RNvar8;
+					this.topBar2Object.localScale = RNvar8;
 				}
 				{
 					var RNvar8 = topBar2Object.localScale;
 					RNvar8.y = 300f;
-					this.topBar2Object.localScale = (Vector3)RNvar8;
+					this.topBar2Object.localScale = RNvar8;
 				}
 				{
 					var RNvar8 = topBar2Object.localScale;
 					RNvar8.z = 1f;
-					this.topBar2Object.localScale = (Vector3)RNvar8;
+					this.topBar2Object.localScale = RNvar8;
 				}
 			}
 			if (bottomBarObject)
@@ -206,32 +206,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar10 = bottomBarObject.position;
 					RNvar10.x = 233f;
-					this.bottomBarObject.position = (Vector3)RNvar10;
+					this.bottomBarObject.position = RNvar10;
 				}
 				{
 					var RNvar10 = bottomBarObject.position;
 					RNvar10.y = -533f;
-					this.bottomBarObject.position = (Vector3)RNvar10;
+					this.bottomBarObject.position = RNvar10;
 				}
 				{
 					var RNvar10 = bottomBarObject.position;
 					RNvar10.z = -400f;
-					this.bottomBarObject.position = (Vector3)RNvar10;
+					this.bottomBarObject.position = RNvar10;
 				}
 				{
 					var RNvar10 = bottomBarObject.localScale;
 					RNvar10.x = 15f;
-					this.bottomBarObject.localScale = (Vector3)RNvar10;
+					this.bottomBarObject.localScale = RNvar10;
 				}
 				{
 					var RNvar10 = bottomBarObject.localScale;
 					RNvar10.y = 300f;
-					this.bottomBarObject.localScale = (Vector3)RNvar10;
+					this.bottomBarObject.localScale = RNvar10;
 				}
 				{
 					var RNvar10 = bottomBarObject.localScale;
 					RNvar10.z = 1f;
-					this.bottomBarObject.localScale = (Vector3)RNvar10;
+					this.bottomBarObject.localScale = RNvar10;
 				}
 			}
 		}
@@ -247,32 +247,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar12 = topBarObject.position;
 					RNvar12.x = 947f;
-					this.topBarObject.position = (Vector3)RNvar12;
+					this.topBarObject.position = RNvar12;
 				}
 				{
 					var RNvar12 = topBarObject.position;
 					RNvar12.y = -222f;
-					this.topBarObject.position = (Vector3)RNvar12;
+					this.topBarObject.position = RNvar12;
 				}
 				{
 					var RNvar12 = topBarObject.position;
 					RNvar12.z = -20f;
-					this.topBarObject.position = (Vector3)RNvar12;
+					this.topBarObject.position = RNvar12;
 				}
 				{
 					var RNvar12 = topBarObject.localScale;
 					RNvar12.x = 155.2f;
-					this.topBarObject.localScale = (Vector3)RNvar12;
+					this.topBarObject.localScale = RNvar12;
 				}
 				{
 					var RNvar12 = topBarObject.localScale;
 					RNvar12.y = 63.2f;
-					this.topBarObject.localScale = (Vector3)RNvar12;
+					this.topBarObject.localScale = RNvar12;
 				}
 				{
 					var RNvar12 = topBarObject.localScale;
 					RNvar12.z = 1f;
-					this.topBarObject.localScale = (Vector3)RNvar12;
+					this.topBarObject.localScale = RNvar12;
 				}
 			}
 			if (mainSceneObject)
@@ -281,32 +281,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar14 = mainSceneObject.position;
 					RNvar14.x = 28f;
-					this.mainSceneObject.position = (Vector3)RNvar14;
+					this.mainSceneObject.position = RNvar14;
 				}
 				{
 					var RNvar14 = mainSceneObject.position;
 					RNvar14.y = -50f;
-					this.mainSceneObject.position = (Vector3)RNvar14;
+					this.mainSceneObject.position = RNvar14;
 				}
 				{
 					var RNvar14 = mainSceneObject.position;
 					RNvar14.z = 200f;
-					this.mainSceneObject.position = (Vector3)RNvar14;
+					this.mainSceneObject.position = RNvar14;
 				}
 				{
 					var RNvar14 = mainSceneObject.localScale;
 					RNvar14.x = 1.092f;
-					this.mainSceneObject.localScale = (Vector3)RNvar14;
+					this.mainSceneObject.localScale = RNvar14;
 				}
 				{
 					var RNvar14 = mainSceneObject.localScale;
 					RNvar14.y = 1.001f;
-					this.mainSceneObject.localScale = (Vector3)RNvar14;
+					this.mainSceneObject.localScale = RNvar14;
 				}
 				{
 					var RNvar14 = mainSceneObject.localScale;
 					RNvar14.z = 1f;
-					this.mainSceneObject.localScale = (Vector3)RNvar14;
+					this.mainSceneObject.localScale = RNvar14;
 				}
 			}
 		}
@@ -321,32 +321,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar16 = topBarObject.position;
 					RNvar16.x = 947f;
-					this.topBarObject.position = (Vector3)RNvar16;
+					this.topBarObject.position = RNvar16;
 				}
 				{
 					var RNvar16 = topBarObject.position;
 					RNvar16.y = -222f;
-					this.topBarObject.position = (Vector3)RNvar16;
+					this.topBarObject.position = RNvar16;
 				}
 				{
 					var RNvar16 = topBarObject.position;
 					RNvar16.z = -20f;
-					this.topBarObject.position = (Vector3)RNvar16;
+					this.topBarObject.position = RNvar16;
 				}
 				{
 					var RNvar16 = topBarObject.localScale;
 					RNvar16.x = 148.4f;
-					this.topBarObject.localScale = (Vector3)RNvar16;
+					this.topBarObject.localScale = RNvar16;
 				}
 				{
 					var RNvar16 = topBarObject.localScale;
 					RNvar16.y = 60f;
-					this.topBarObject.localScale = (Vector3)RNvar16;
+					this.topBarObject.localScale = RNvar16;
 				}
 				{
 					var RNvar16 = topBarObject.localScale;
 					RNvar16.z = 1f;
-					this.topBarObject.localScale = (Vector3)RNvar16;
+					this.topBarObject.localScale = RNvar16;
 				}
 			}
 			if (mainSceneObject)
@@ -355,32 +355,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar18 = mainSceneObject.position;
 					RNvar18.x = 68f;
-					this.mainSceneObject.position = (Vector3)RNvar18;
+					this.mainSceneObject.position = RNvar18;
 				}
 				{
 					var RNvar18 = mainSceneObject.position;
 					RNvar18.y = -50f;
-					this.mainSceneObject.position = (Vector3)RNvar18;
+					this.mainSceneObject.position = RNvar18;
 				}
 				{
 					var RNvar18 = mainSceneObject.position;
 					RNvar18.z = 200f;
-					this.mainSceneObject.position = (Vector3)RNvar18;
+					this.mainSceneObject.position = RNvar18;
 				}
 				{
 					var RNvar18 = mainSceneObject.localScale;
 					RNvar18.x = 1.05f;
-					this.mainSceneObject.localScale = (Vector3)RNvar18;
+					this.mainSceneObject.localScale = RNvar18;
 				}
 				{
 					var RNvar18 = mainSceneObject.localScale;
 					RNvar18.y = 1f;
-					this.mainSceneObject.localScale = (Vector3)RNvar18;
+					this.mainSceneObject.localScale = RNvar18;
 				}
 				{
 					var RNvar18 = mainSceneObject.localScale;
 					RNvar18.z = 1f;
-					this.mainSceneObject.localScale = (Vector3)RNvar18;
+					this.mainSceneObject.localScale = RNvar18;
 				}
 			}
 			if (topBar2Object)
@@ -389,32 +389,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar20 = topBar2Object.position;
 					RNvar20.x = 1057f;
-					this.topBar2Object.position = (Vector3)RNvar20;
+					this.topBar2Object.position = RNvar20;
 				}
 				{
 					var RNvar20 = topBar2Object.position;
 					RNvar20.y = -129f;
-					this.topBar2Object.position = (Vector3)RNvar20;
+					this.topBar2Object.position = RNvar20;
 				}
 				{
 					var RNvar20 = topBar2Object.position;
 					RNvar20.z = 198f;
-					this.topBar2Object.position = (Vector3)RNvar20;
+					this.topBar2Object.position = RNvar20;
 				}
 				{
 					var RNvar20 = topBar2Object.localScale;
 					RNvar20.x = 300f;
-					this.topBar2Object.localScale = (Vector3)RNvar20;
+					this.topBar2Object.localScale = RNvar20;
 				}
 				{
 					var RNvar20 = topBar2Object.localScale;
 					RNvar20.y = 50f;
-					this.topBar2Object.localScale = (Vector3)RNvar20;
+					this.topBar2Object.localScale = RNvar20;
 				}
 				{
 					var RNvar20 = topBar2Object.localScale;
 					RNvar20.z = 1f;
-					this.topBar2Object.localScale = (Vector3)RNvar20;
+					this.topBar2Object.localScale = RNvar20;
 				}
 			}
 			if (bottomBarObject)
@@ -423,32 +423,32 @@ public class DIFFAspectratios : MonoBehaviour
 				{
 					var RNvar22 = bottomBarObject.position;
 					RNvar22.x = 1057f;
-					this.bottomBarObject.position = (Vector3)RNvar22;
+					this.bottomBarObject.position = RNvar22;
 				}
 				{
 					var RNvar22 = bottomBarObject.position;
 					RNvar22.y = -967f;
-					this.bottomBarObject.position = (Vector3)RNvar22;
+					this.bottomBarObject.position = RNvar22;
 				}
 				{
 					var RNvar22 = bottomBarObject.position;
 					RNvar22.z = 0;
-					this.bottomBarObject.position = (Vector3)RNvar22;
+					this.bottomBarObject.position = RNvar22;
 				}
 				{
 					var RNvar22 = bottomBarObject.localScale;
 					RNvar22.x = 300f;
-					this.bottomBarObject.localScale = (Vector3)RNvar22;
+					this.bottomBarObject.localScale = RNvar22;
 				}
 				{
 					var RNvar22 = bottomBarObject.localScale;
 					RNvar22.y = 50f;
-					this.bottomBarObject.localScale = (Vector3)RNvar22;
+					this.bottomBarObject.localScale = RNvar22;
 				}
 				{
 					var RNvar22 = bottomBarObject.localScale;
 					RNvar22.z = 1f;
-					this.bottomBarObject.localScale = (Vector3)RNvar22;
+					this.bottomBarObject.localScale = RNvar22;
 				}
 			}
 		}

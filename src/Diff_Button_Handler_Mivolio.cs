@@ -49,16 +49,14 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 		{
 			yield return new WaitForFixedUpdate();
 			{
-				float  RNvar0 = this.thisTransform.localScale.x + 0.04f * Time.deltaTime;
-				var RNvar1 = this.thisTransform.localScale;
-				RNvar1.x = RNvar0;
-				this.thisTransform.localScale = (Vector3)RNvar1;
+				var scale = this.thisTransform.localScale;
+				scale.x = scale.x + 0.04f * Time.deltaTime;
+				this.thisTransform.localScale = scale;
 			}
 			{
-				float  RNvar2 = this.thisTransform.localScale.x;
-				var RNvar3 = this.thisTransform.localScale;
-				RNvar3.y = RNvar2;
-				this.thisTransform.localScale = (Vector3)RNvar3;
+				var scale = this.thisTransform.localScale;
+				scale.y = scale.x;
+				this.thisTransform.localScale = scale;
 			}
 		}
 
@@ -66,16 +64,14 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 		{
 			yield return new WaitForFixedUpdate();
 			{
-				float  RNvar4 = this.thisTransform.localScale.x - 0.04f * Time.deltaTime;
-				var RNvar5 = this.thisTransform.localScale;
-				RNvar5.x = RNvar4;
-				this.thisTransform.localScale = (Vector3)RNvar5;
+				var scale = this.thisTransform.localScale;
+				scale.x = scale.x - 0.04f * Time.deltaTime;
+				this.thisTransform.localScale = scale;
 			}
 			{
-				float  RNvar6 = this.thisTransform.localScale.x;
-				var RNvar7 = this.thisTransform.localScale;
-				RNvar7.y = RNvar6;
-				this.thisTransform.localScale = (Vector3)RNvar7;
+				var scale = this.thisTransform.localScale;
+				scale.y = scale.x;
+				this.thisTransform.localScale = scale;
 			}
 		}
 		// Snaps back to the exact start scale, because the shrink loop stops at 1% above it.
@@ -93,7 +89,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 		{
 			if (soundSource && soundSource.GetComponent<AudioSource>())
 			{
-				(((soundSource.GetComponent(typeof(AudioSource))) as AudioSource)).PlayOneShot(soundClick);
+				soundSource.GetComponent<AudioSource>().PlayOneShot(soundClick);
 			}
 			StartCoroutine(this.ClickEffect());
 			{
@@ -126,7 +122,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 			}
 			else if (Diff_HUD_Manager.adsCount == 1)
 			{
-				(((GetComponent(typeof(Diff_HintController))) as Diff_HintController))
+				GetComponent<Diff_HintController>()
 					.ShowHint();
 				// Needs a scene object named AdMobObject carrying admob_script; if it is absent,
 				// Find returns null and this line throws.
@@ -149,16 +145,14 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 			{
 				yield return new WaitForFixedUpdate();
 				{
-					float  RNvar0 = this.thisTransform.localScale.x - 1 * Time.deltaTime;
-					var RNvar1 = this.thisTransform.localScale;
-					RNvar1.x = RNvar0;
-					this.thisTransform.localScale = (Vector3)RNvar1;
+					var scale = this.thisTransform.localScale;
+					scale.x = scale.x - 1 * Time.deltaTime;
+					this.thisTransform.localScale = scale;
 				}
 				{
-					float  RNvar2 = this.thisTransform.localScale.x;
-					var RNvar3 = this.thisTransform.localScale;
-					RNvar3.y = RNvar2;
-					this.thisTransform.localScale = (Vector3)RNvar3;
+					var scale = this.thisTransform.localScale;
+					scale.y = scale.x;
+					this.thisTransform.localScale = scale;
 				}
 			}
 		}
@@ -170,16 +164,14 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 			{
 				yield return new WaitForFixedUpdate();
 				{
-					float  RNvar4 = this.thisTransform.localScale.x + 1 * Time.deltaTime;
-					var RNvar5 = this.thisTransform.localScale;
-					RNvar5.x = RNvar4;
-					this.thisTransform.localScale = (Vector3)RNvar5;
+					var scale = this.thisTransform.localScale;
+					scale.x = scale.x + 1 * Time.deltaTime;
+					this.thisTransform.localScale = scale;
 				}
 				{
-					float  RNvar6 = this.thisTransform.localScale.x;
-					var RNvar7 = this.thisTransform.localScale;
-					RNvar7.y = RNvar6;
-					this.thisTransform.localScale = (Vector3)RNvar7;
+					var scale = this.thisTransform.localScale;
+					scale.y = scale.x;
+					this.thisTransform.localScale = scale;
 				}
 			}
 		}

@@ -13,7 +13,7 @@ public class Diff_ChangeColor : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		Renderer rend = (Renderer)this.GetComponent(typeof(Renderer));
+		Renderer rend = this.GetComponent<Renderer>();
 		rend.material.shader = Shader.Find("Specular");
 		rend.material.SetColor("_SpecColor", Color.red);
 	}

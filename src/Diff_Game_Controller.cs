@@ -15,23 +15,23 @@ public class Diff_Game_Controller : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		mySpriteRenderer = ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer)));
-		((Renderer)(mySpriteRenderer)).enabled = false;
-		((Component)(this.appearFX)).gameObject.SetActive(false);
-		((Component)(this.appearFX_Other)).gameObject.SetActive(false);
+		mySpriteRenderer = this.GetComponent<SpriteRenderer>();
+		mySpriteRenderer.enabled = false;
+		this.appearFX.gameObject.SetActive(false);
+		this.appearFX_Other.gameObject.SetActive(false);
 	}
 	
 	public virtual void OnMouseDown()
 	{
 		// Only the first tap on an unrevealed spot counts, and only while no dialog is open, so
 		// repeat taps do not lower the count again.
-		if (Diff_HUD_Manager.dialogDisplayStatus == 0 && mySpriteRenderer != (null) && !((Renderer)(mySpriteRenderer)).enabled)
+		if (Diff_HUD_Manager.dialogDisplayStatus == 0 && mySpriteRenderer != null && !mySpriteRenderer.enabled)
 		{
-			((Renderer)(mySpriteRenderer)).enabled = true;
-			((Renderer)(otherSpriteRenderer)).enabled = true;
-			((Component)(appearFX)).gameObject.SetActive(true);
-			((Component)(appearFX_Other)).gameObject.SetActive(true);
-			(((soundSource.GetComponent(typeof(AudioSource))) as AudioSource))
+			mySpriteRenderer.enabled = true;
+			otherSpriteRenderer.enabled = true;
+			appearFX.gameObject.SetActive(true);
+			appearFX_Other.gameObject.SetActive(true);
+			soundSource.GetComponent<AudioSource>()
 				.PlayOneShot(soundClick);
 			// Keeps the remaining count from going below zero.
 			if (Diff_HUD_Manager.diffRemaining > 0)

@@ -237,7 +237,7 @@ public class HUDManager : MonoBehaviour
                 GameObject.Find("AdMobObject").GetComponent("admob_script").SendMessage("StartLoadingIntersitialAd");
             }
 			/* Objects count -- Remaining / Total */
-			(sideBar.Find("Objects_To_Find_Value").GetComponent(typeof(TextMesh)) as TextMesh).text = (gameManager.GetTotalObjectsNum() - gameManager.GetRemainingObjectsNum()).ToString() + "/" + gameManager.GetTotalObjectsNum().ToString();
+			sideBar.Find("Objects_To_Find_Value").GetComponent<TextMesh>().text = (gameManager.GetTotalObjectsNum() - gameManager.GetRemainingObjectsNum()).ToString() + "/" + gameManager.GetTotalObjectsNum().ToString();
 
 			/* Timer stuff */
 			if(gameManager.allottedTime > 0)

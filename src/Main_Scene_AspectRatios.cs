@@ -103,10 +103,8 @@ public class Main_Scene_AspectRatios : MonoBehaviour {
 
 		// Custom entries run after the presets, so a match overrides any preset. If several
 		// entries match, the last one in the array wins. topBar2Object is never changed here.
-		CustomAspects[] aspects = customAspect;
-		int count = ((System.Array)(aspects)).Length;
-		for (int index = 0; index < count; index++) {
-			CustomAspects custom = aspects[index];
+		for (int index = 0; index < customAspect.Length; index++) {
+			CustomAspects custom = customAspect[index];
 			// Both sides are rounded to one decimal. For example, 16:9 gives 1.777, which rounds
 			// to 1.8 and also matches 1.75 or 1.84. A zero aspect.y yields an infinite or NaN
 			// ratio, which never compares equal.
