@@ -28,7 +28,7 @@ public class Button_Handler_Mivolio : MonoBehaviour
     
     public bool animateButton;
     public bool reverseClickEffect;
-    private bool curentlyAnimating;
+    private bool currentlyAnimating;
 
     private GameManager gameManager;
 
@@ -67,7 +67,7 @@ public class Button_Handler_Mivolio : MonoBehaviour
         }
     
      thisTransform = transform;
-       curentlyAnimating = false;
+       currentlyAnimating = false;
 
     //for speaker icon
 if(currentSceneNumber == -3)
@@ -89,7 +89,7 @@ public virtual void  OnDestroy ()
 
 public virtual void  Update ()
 {
-      if(animateButton && !curentlyAnimating)
+      if(animateButton && !currentlyAnimating)
         {
             StartCoroutine(AnimationEffect());
         }
@@ -121,7 +121,7 @@ gameManager.dialogDisplayStatus = 2;
 /// </summary>
 public virtual IEnumerator  AnimationEffect ()
 {
-        curentlyAnimating = true;
+        currentlyAnimating = true;
         Vector3 initScale = thisTransform.localScale;
         while(thisTransform.localScale.x < initScale.x*1.06f)
         {
@@ -142,7 +142,7 @@ public virtual IEnumerator  AnimationEffect ()
         }
         
         thisTransform.localScale = thisTransform.localScale = initScale;
-        curentlyAnimating = false;
+        currentlyAnimating = false;
 }
 
 /// <summary>

@@ -16,14 +16,14 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 	public int currentSceneNumber;
 	public bool animateButton;
 	public bool reverseClickEffect;
-	private bool curentlyAnimating;
+	private bool currentlyAnimating;
 	[NonSerialized]
 	private static int sceneNumberToBeLoaded;
 	
 	public virtual void Start()
 	{
 		this.thisTransform = this.transform;
-		this.curentlyAnimating = false;
+		this.currentlyAnimating = false;
 	}
 	
 	public virtual void OnDestroy()
@@ -33,7 +33,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 	public virtual void Update()
 	{
 		// The flag prevents a second pulse coroutine from starting while one is running.
-		if (animateButton && !curentlyAnimating)
+		if (animateButton && !currentlyAnimating)
 		{
 			StartCoroutine(AnimationEffect());
 		}
@@ -41,7 +41,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 	
 	public virtual IEnumerator AnimationEffect()
 	{
-		curentlyAnimating = true;
+		currentlyAnimating = true;
 		Vector3 initScale = this.thisTransform.localScale;
 		// Grows by 0.04 per second of frame time, so reaching 6% above a scale of 1 takes about
 		// 1.5 s; y is copied from x so the button stays square even if its original y differed.
@@ -76,7 +76,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 		}
 		// Snaps back to the exact start scale, because the shrink loop stops at 1% above it.
 		this.thisTransform.localScale = thisTransform.localScale = initScale;
-		curentlyAnimating = false;
+		currentlyAnimating = false;
 	}
 	
 	/// <summary>

@@ -10,7 +10,7 @@ public class Diff_WrongClicks : MonoBehaviour {
     	// Play click sound
         soundSource.GetComponent<AudioSource>().PlayOneShot(soundClick);
         // Reset at scene start because the static value survives earlier levels.
-        Diff_HUD_Manager.wrongClicksConter = 0;
+        Diff_HUD_Manager.wrongClicksCounter = 0;
     	// Play click sound
         soundSource.GetComponent<AudioSource>().PlayOneShot(soundClick);
     }
@@ -32,7 +32,7 @@ public class Diff_WrongClicks : MonoBehaviour {
 			{
 	        	// Play click sound
 		        soundSource.GetComponent<AudioSource>().PlayOneShot(soundClick);
-				Diff_HUD_Manager.wrongClicksConter++;
+				Diff_HUD_Manager.wrongClicksCounter++;
 			}
 		}
 	}

@@ -7,7 +7,7 @@ using UnityEngine;
 public class Diff_HUD_Manager : MonoBehaviour
 {
 	static public int diffRemaining;
-	static public int wrongClicksConter;
+	static public int wrongClicksCounter;
 	
 	public GameObject GameOverFX;
 	public GameObject WinFX;
@@ -44,7 +44,7 @@ public class Diff_HUD_Manager : MonoBehaviour
 	private bool bGameLost;
 	
 	private int nSecondsWhenGameWasWon = 0;
-	private int nSecondsAferGameWasWon;
+	private int nSecondsAfterGameWasWon;
 	
 	private int nCurrentSeconds;
 	
@@ -86,11 +86,11 @@ public class Diff_HUD_Manager : MonoBehaviour
     	if (bGameWon)
     	{
     		nCurrentSeconds = (int)Time.timeSinceLevelLoad;
-    		nSecondsAferGameWasWon = nCurrentSeconds - nSecondsWhenGameWasWon;
+    		nSecondsAfterGameWasWon = nCurrentSeconds - nSecondsWhenGameWasWon;
     	
     		// Equality on whole seconds: the win dialog shows one second after the win and the ad
     		// one second after that.
-    		if ((nSecondsAferGameWasWon == 1) && (dialogDisplayStatus == 0))
+    		if ((nSecondsAfterGameWasWon == 1) && (dialogDisplayStatus == 0))
     		{
 				WinFX.SetActive( true );
 				dialogDisplayStatus = 3; 
@@ -98,7 +98,7 @@ public class Diff_HUD_Manager : MonoBehaviour
 	        	soundSource.GetComponent<AudioSource>().PlayOneShot(soundClick_Win);
 	        }
 	        
-    		if ((nSecondsAferGameWasWon == 2) && (!bAdShown))
+    		if ((nSecondsAfterGameWasWon == 2) && (!bAdShown))
     		{
     			bAdShown = true;
     			
@@ -109,7 +109,7 @@ public class Diff_HUD_Manager : MonoBehaviour
     
     	// Five wrong clicks in the same ten-second window open the callout. Status 10 then stops
     	// the timer.
-    	if ((dialogDisplayStatus == 0) && (!CalloutFX.activeSelf) && (wrongClicksConter > 4))
+    	if ((dialogDisplayStatus == 0) && (!CalloutFX.activeSelf) && (wrongClicksCounter > 4))
 		{
 			GameObject.Find("AdMobObject").GetComponent("admob_script").SendMessage("StartLoadingIntersitialAd");
 			
@@ -241,7 +241,7 @@ public class Diff_HUD_Manager : MonoBehaviour
 					
 					// Clears the count for the whole second where the seconds value ends in 0.
 					if ((timeRemaining_Seconds % 10) == 0)
-						wrongClicksConter = 0;
+						wrongClicksCounter = 0;
 				}
 		}
     }

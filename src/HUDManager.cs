@@ -54,7 +54,7 @@ public class HUDManager : MonoBehaviour
 	int nSecondsWhenGameWasWon;
 	
 	/* How many seconds have passed from the time the game was won*/
-	int nSecondsAferGameWasWon;
+	int nSecondsAfterGameWasWon;
 	
 	/* Current time in seconds */
 	int nCurrentSeconds;
@@ -101,10 +101,10 @@ public class HUDManager : MonoBehaviour
 			nCurrentSeconds = (int)Time.timeSinceLevelLoad;
 			
 			/* Compare the time and do stuff */
-			nSecondsAferGameWasWon = (nCurrentSeconds - nSecondsWhenGameWasWon);
+			nSecondsAfterGameWasWon = (nCurrentSeconds - nSecondsWhenGameWasWon);
 			
 			// show the AdMob ad
-            if ( nSecondsAferGameWasWon == 3 && !bAdShown ) //bAdShown is used to ensure the ad is only shown once
+            if ( nSecondsAfterGameWasWon == 3 && !bAdShown ) //bAdShown is used to ensure the ad is only shown once
             {
                 bAdShown = true;
                 // This needs a scene object named "AdMobObject". Find returns null without it.
@@ -112,7 +112,7 @@ public class HUDManager : MonoBehaviour
             }
 			
 			/* More than 11 seconds after the win, switch to next level */
-			if(nSecondsAferGameWasWon > 11)
+			if(nSecondsAfterGameWasWon > 11)
 			{
 				nCurrentLoadedGameLevel = Application.loadedLevel;
 				
