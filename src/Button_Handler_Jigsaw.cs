@@ -94,10 +94,6 @@ public virtual IEnumerator  ClickEffect ()
             thisTransform.localScale = scale;
         }
         
-        thisTransform.localScale = thisTransform.localScale = initScale;
-}
-
-public virtual void  Main ()
-{
+        thisTransform.localScale = initScale;
 }
 }

@@ -44,9 +44,6 @@ public class Button_Handler_Mivolio : MonoBehaviour
     bool bVolumeMuted = false;
     public Sprite SpeakerImage, SpeakerMutedImage; //so we can use it to swap sprite when button is clicked.
 
-    [System.NonSerialized]
-    static int sceneNumberToBeLoaded;
-    
     public virtual void  Start ()
 {
     bVolumeMuted = false;
@@ -141,7 +138,7 @@ public virtual IEnumerator  AnimationEffect ()
             thisTransform.localScale = scale;
         }
         
-        thisTransform.localScale = thisTransform.localScale = initScale;
+        thisTransform.localScale = initScale;
         currentlyAnimating = false;
 }
 
@@ -356,6 +353,6 @@ public virtual IEnumerator  ClickEffect ()
         }
 
     }
-        thisTransform.localScale = thisTransform.localScale = initScale;
+        thisTransform.localScale = initScale;
 }
 }

@@ -453,8 +453,4 @@ public class DIFFAspectratios : MonoBehaviour
 			}
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

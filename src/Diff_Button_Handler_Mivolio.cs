@@ -17,9 +17,6 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 	public bool animateButton;
 	public bool reverseClickEffect;
 	private bool currentlyAnimating;
-	[NonSerialized]
-	private static int sceneNumberToBeLoaded;
-	
 	public virtual void Start()
 	{
 		this.thisTransform = this.transform;
@@ -75,7 +72,7 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 			}
 		}
 		// Snaps back to the exact start scale, because the shrink loop stops at 1% above it.
-		this.thisTransform.localScale = thisTransform.localScale = initScale;
+		this.thisTransform.localScale = initScale;
 		currentlyAnimating = false;
 	}
 	
@@ -175,10 +172,6 @@ public class Diff_Button_Handler_Mivolio : MonoBehaviour
 				}
 			}
 		}
-		this.thisTransform.localScale = thisTransform.localScale = initScale;
-	}
-	
-	public virtual void Main()
-	{
+		this.thisTransform.localScale = initScale;
 	}
 }

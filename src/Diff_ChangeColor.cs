@@ -18,10 +18,6 @@ public class Diff_ChangeColor : MonoBehaviour
 		rend.material.SetColor("_SpecColor", Color.red);
 	}
 	
-	public virtual void Main()
-	{
-	}
-	
 	/// <summary>
 	/// Defaults used when the component is added; values set in the Inspector override them.
 	/// </summary>

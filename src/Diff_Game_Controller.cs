@@ -40,8 +40,4 @@ public class Diff_Game_Controller : MonoBehaviour
 			}
 		}
 	}
-	
-	public virtual void Main()
-	{
-	}
 }

@@ -1,12 +1,9 @@
 using System;
 using UnityEngine;
 /// <summary>
-/// Has no behaviour; only the empty Main method exists.
+/// Has no behaviour.
 /// </summary>
 [Serializable]
 public class Diff_Game_Manager : MonoBehaviour
 {
-	public virtual void Main()
-	{
-	}
 }

@@ -168,6 +168,6 @@ public class HA_OptionsButton_Handler : MonoBehaviour {
 		}
 		
 		// Snaps exactly back to the starting scale, since the loop can overshoot it.
-		thisTransform.localScale = thisTransform.localScale = initScale;
+		thisTransform.localScale = initScale;
 	}
 }

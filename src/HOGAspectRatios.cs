@@ -12,7 +12,7 @@ public class HOGAspectRatios : MonoBehaviour {
 	public CustomAspects_MainPage[] customAspect;
 	float aspect_ratio;
 
-	public new void Start ()
+	public void Start ()
 	{
 		cameraObject = GetComponent<Camera>();
 		aspect_ratio = cameraObject.aspect;		
